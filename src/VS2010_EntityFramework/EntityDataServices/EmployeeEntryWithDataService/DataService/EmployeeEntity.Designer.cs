@@ -1,10 +1,13 @@
+[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmSchemaAttribute()]
+[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("EmployeeModel", "FK_tblCompDtls_tblEmp", "tblEmp", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(DataServicesDemo.tblEmp), "tblCompDtls", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DataServicesDemo.tblCompDtls), true)]
+
 namespace DataServicesDemo
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
