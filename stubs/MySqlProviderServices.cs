@@ -1,5 +1,5 @@
-// Stands in for an Entity Framework 6 provider for MariaDB, which no registry here serves:
-// EF6's SQL Server provider writes the SQL, which MariaDB runs in sql_mode=MSSQL, and MySqlConnector sends it.
+// Stands in for an EF6 provider for MariaDB, which no registry serves:
+// EF6's SQL Server provider writes the SQL (MariaDB runs it in MSSQL mode) and MySqlConnector sends it.
 namespace DataServicesDemo
 {
     using System.Data.Common;

@@ -1,5 +1,8 @@
-[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmSchemaAttribute()]
-[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("EmployeeModel", "FK_tblCompDtls_tblEmp", "tblEmp", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(DataServicesDemo.tblEmp), "tblCompDtls", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DataServicesDemo.tblCompDtls), true)]
+using System.Data.Entity.Core.Metadata.Edm;
+using System.Data.Entity.Core.Objects.DataClasses;
+
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("EmployeeModel", "FK_tblCompDtls_tblEmp", "tblEmp", RelationshipMultiplicity.One, typeof(DataServicesDemo.tblEmp), "tblCompDtls", RelationshipMultiplicity.ZeroOrOne, typeof(DataServicesDemo.tblCompDtls), true)]
 
 namespace DataServicesDemo
 {
